@@ -53,6 +53,9 @@ public static class Program
 
     public static FieldInfo[] Boxes => typeof(settings).GetFields().Where(member => member.FieldType == typeof(TMP_InputField)).ToArray();
 
+    public static TMP_InputField Box(settings screen, string name) =>
+        (TMP_InputField)(typeof(settings).GetField(name + "Input") ?? throw new ArgumentException($"no box {name}")).GetValue(screen);
+
     static int Platform(int complexity, float length)
     {
         var script = NewPlatform(complexity, length);
@@ -93,8 +96,7 @@ public static class Program
                 }
                 else
                 {
-                    var box = typeof(settings).GetField(name + "Input") ?? throw new ArgumentException($"no box {name}");
-                    ((TMP_InputField)box.GetValue(screen)).text = text;
+                    Box(screen, name).text = text;
                     Call(screen, "Change" + name);
                 }
             }

@@ -7,8 +7,6 @@ using Xunit;
 // One class, so that no two tests share PlayerPrefs at once.
 public class SettingsTests
 {
-    static TMP_InputField Box(settings screen, string name) => (TMP_InputField)typeof(settings).GetField(name + "Input").GetValue(screen);
-
     static void LeaveFirstLevel()
     {
         PlayerPrefs.SetFloat("X", 1);
@@ -69,7 +67,7 @@ public class SettingsTests
     {
         var screen = Program.OpenSettings();
         LeaveFirstLevel();
-        Box(screen, name).text = "-17";
+        Program.Box(screen, name).text = "-17";
 
         Program.Call(screen, "Change" + name);
 
@@ -85,7 +83,7 @@ public class SettingsTests
         PlayerPrefs.SetInt("MaxWidth", 9);
         var screen = Program.OpenSettings();
         LeaveFirstLevel();
-        Box(screen, "MaxWidth").text = text;
+        Program.Box(screen, "MaxWidth").text = text;
 
         Assert.Throws<FormatException>(() => screen.ChangeMaxWidth());
 
