@@ -74,62 +74,71 @@ public class settings : MonoBehaviour
     public void ChangeSeed() {
             // Every change handler writes this same X/Y pair and Level 0 to send the player back
             // to the first level. If the start point changes, it must be changed in all of these
-            // handlers. int.Parse throws on empty or non-numeric text. Because the reset keys are
-            // written first, a bad entry still resets the level but leaves the old setting stored.
+            // handlers. Empty or non-numeric text is ignored: the handler returns before the reset,
+            // so the level and the old setting stay as they were.
+            if (!int.TryParse(SeedInput.text, out int value)) return;
             PlayerPrefs.SetFloat("X",-32.77037f);
             PlayerPrefs.SetFloat("Y",55.96141f);
             PlayerPrefs.SetInt("Level",0);
             // The value is saved as an int, matching the GetInt call in Start that refills the
             // box.
-            PlayerPrefs.SetInt("Seed",int.Parse(SeedInput.text));
+            PlayerPrefs.SetInt("Seed",value);
     }
     public void ChangeMaxHeight() {
+        if (!int.TryParse(MaxHeightInput.text, out int value)) return;
         PlayerPrefs.SetFloat("X",-32.77037f);
         PlayerPrefs.SetFloat("Y",55.96141f);
             PlayerPrefs.SetInt("Level",0);
-            PlayerPrefs.SetInt("MaxHeight",int.Parse(MaxHeightInput.text));
+            PlayerPrefs.SetInt("MaxHeight",value);
     }
     public void ChangeMinHeight() {
+        if (!int.TryParse(MinHeightInput.text, out int value)) return;
         PlayerPrefs.SetFloat("X",-32.77037f);
         PlayerPrefs.SetFloat("Y",55.96141f);
             PlayerPrefs.SetInt("Level",0);
-            PlayerPrefs.SetInt("MinHeight",int.Parse(MinHeightInput.text));
+            PlayerPrefs.SetInt("MinHeight",value);
     }
     public void ChangeMaxWidth() {
+        if (!int.TryParse(MaxWidthInput.text, out int value)) return;
         PlayerPrefs.SetFloat("X",-32.77037f);
         PlayerPrefs.SetFloat("Y",55.96141f);
             PlayerPrefs.SetInt("Level",0);
-            PlayerPrefs.SetInt("MaxWidth",int.Parse(MaxWidthInput.text));
+            PlayerPrefs.SetInt("MaxWidth",value);
     }
     public void ChangeMinWidth() {
+        if (!int.TryParse(MinWidthInput.text, out int value)) return;
         PlayerPrefs.SetFloat("X",-32.77037f);
         PlayerPrefs.SetFloat("Y",55.96141f);
             PlayerPrefs.SetInt("Level",0);
-            PlayerPrefs.SetInt("MinWidth",int.Parse(MinWidthInput.text));
+            PlayerPrefs.SetInt("MinWidth",value);
     }
     public void ChangeMaxX() {
+        if (!int.TryParse(MaxXInput.text, out int value)) return;
         PlayerPrefs.SetFloat("X",-32.77037f);
         PlayerPrefs.SetFloat("Y",55.96141f);
             PlayerPrefs.SetInt("Level",0);
-            PlayerPrefs.SetInt("MaxX",int.Parse(MaxXInput.text));
+            PlayerPrefs.SetInt("MaxX",value);
     }
     public void ChangeMinX() {
+        if (!int.TryParse(MinXInput.text, out int value)) return;
         PlayerPrefs.SetFloat("X",-32.77037f);
         PlayerPrefs.SetFloat("Y",55.96141f);
             PlayerPrefs.SetInt("Level",0);
-            PlayerPrefs.SetInt("MinX",int.Parse(MinXInput.text));
+            PlayerPrefs.SetInt("MinX",value);
     }
     public void ChangeMaxY() {
+        if (!int.TryParse(MaxYInput.text, out int value)) return;
         PlayerPrefs.SetFloat("X",-32.77037f);
         PlayerPrefs.SetFloat("Y",55.96141f);
             PlayerPrefs.SetInt("Level",0);
-            PlayerPrefs.SetInt("MaxY",int.Parse(MaxYInput.text));
+            PlayerPrefs.SetInt("MaxY",value);
     }
     public void ChangeMinY() {
+        if (!int.TryParse(MinYInput.text, out int value)) return;
         PlayerPrefs.SetFloat("X",-32.77037f);
         PlayerPrefs.SetFloat("Y",55.96141f);
             PlayerPrefs.SetInt("Level",0);
-            PlayerPrefs.SetInt("MinY",int.Parse(MinYInput.text));
+            PlayerPrefs.SetInt("MinY",value);
     }
     
 }

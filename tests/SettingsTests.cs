@@ -78,16 +78,18 @@ public class SettingsTests
     [Theory]
     [InlineData("")]
     [InlineData("4x")]
-    public void BadTextThrowsAfterTheResetAndKeepsTheOldValue(string text)
+    public void BadTextKeepsTheLevelAndTheOldValue(string text)
     {
         PlayerPrefs.SetInt("MaxWidth", 9);
         var screen = Program.OpenSettings();
         LeaveFirstLevel();
         Program.Box(screen, "MaxWidth").text = text;
 
-        Assert.Throws<FormatException>(() => screen.ChangeMaxWidth());
+        screen.ChangeMaxWidth();
 
-        AssertBackAtFirstLevel();
+        Assert.Equal(1, PlayerPrefs.GetFloat("X"));
+        Assert.Equal(1, PlayerPrefs.GetFloat("Y"));
+        Assert.Equal(3, PlayerPrefs.GetInt("Level"));
         Assert.Equal(9, PlayerPrefs.GetInt("MaxWidth"));
     }
 
